@@ -1,0 +1,75 @@
+using UnityEngine;
+using DG.Tweening;
+
+public class MenuToggle : MonoBehaviour {
+
+	public static MenuToggle Current;
+	private int MenuFlag;
+	private float MoveSize;
+	/// <summary>
+	/// Set while a slide runs so that repeat clicks cannot stack offsets.
+	/// </summary>
+	private int IsToggling;
+
+	public MenuToggle() { }
+
+	void Awake()
+	{
+		Current = this;
+		DOTween.Init();
+
+		MoveSize = Screen.width*500/480;
+
+		// The menu starts one step left, off screen.
+		transform.DOMoveX(MoveSize*-1,0).SetRelative();
+	}
+
+	public void ToggleClick()
+	{
+		if(IsToggling == 0)
+		{
+			IsToggling = 1;
+
+			if(MenuFlag == 0)
+			{
+				transform.DOMoveX(MoveSize*1,1.0f).SetRelative().OnComplete(ToggleEnd);
+				MenuFlag = 1;
+			}else{
+				transform.DOMoveX(MoveSize*-1,1.0f).SetRelative().OnComplete(ToggleEnd);
+				MenuFlag = 0;
+			}
+		}
+	}
+
+	void ToggleEnd()
+	{
+		IsToggling = 0;
+	}
+
+	public void CloseMenu()
+	{
+		if(MenuFlag == 1)
+		{
+			// Does not set the toggling flag, so a toggle click during this slide can stack with
+			// it.
+			transform.DOMoveX(MoveSize*-1,1.0f).SetRelative();
+			MenuFlag = 0;
+		}
+	}
+
+	void Update()
+	{
+		if(Input.GetKeyDown(KeyCode.Escape))
+		{
+			// Back with the menu closed shows an interstitial and then quits; with it open, it
+			// closes the menu.
+			if(MenuFlag == 0)
+			{
+				AdMobIntersitialController.Current.ShowAds();
+				Application.Quit();
+			}else{
+				ToggleClick();
+			}
+		}
+	}
+}
