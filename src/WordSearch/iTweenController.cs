@@ -154,7 +154,7 @@ namespace WordSearch {
 			EventSystem.current.currentSelectedGameObject.GetComponent<AudioSource>().Play();
 			CategoryUI.transform.DOMoveX(MoveSize*-1,1).SetRelative();
 			gameObject.GetComponent<AdMobBanner>().ShowBanner();
-			gameObject.GetComponent<AdMobBannerInterstitial>().ShowAds();
+			gameObject.GetComponent<AdMobIntersitialController>().ShowAds();
 
 		}
 
