@@ -50,10 +50,8 @@ public class MenuToggle : MonoBehaviour {
 	{
 		if(MenuFlag == 1)
 		{
-			// Does not set the toggling flag, so a toggle click during this slide can stack with
-			// it.
-			transform.DOMoveX(MoveSize*-1,1.0f).SetRelative();
-			MenuFlag = 0;
+			// Goes through ToggleClick, as the back key does, so it cannot stack with another slide.
+			ToggleClick();
 		}
 	}
 

@@ -78,6 +78,7 @@ namespace WordSearch {
 		{
 			GameLevelUI.transform.DOMoveX(MoveSize*2,1.5f).SetRelative();
 			TheTitleUI.transform.DOMoveX(MoveSize*1,2.5f).SetRelative();
+			CategoryUI.transform.DOMoveX(MoveSize*2,0).SetRelative();
 		}
 
 		public void AtLevel_NextClick()
@@ -97,9 +98,7 @@ namespace WordSearch {
 		{
 			EventSystem.current.currentSelectedGameObject.GetComponent<AudioSource>().Play();
 			Selected_LevelName = index;
-			// The difficulty buttons call SetSelectedMode and the mode buttons call
-			// SetSelectedDifficulty.
-			SingletonComponent<WordSearchController>.Instance.SetSelectedMode(index);
+			SingletonComponent<WordSearchController>.Instance.SetSelectedDifficulty(index);
 			// Other indexes leave the previous name, so the highlight stays where it was.
 			if(index == 0){
 				ThisLevelName = "Easy";
@@ -127,7 +126,7 @@ namespace WordSearch {
 		{
 			EventSystem.current.currentSelectedGameObject.GetComponent<AudioSource>().Play();
 			Selected_ModeName = index;
-			SingletonComponent<WordSearchController>.Instance.SetSelectedDifficulty(index);
+			SingletonComponent<WordSearchController>.Instance.SetSelectedMode(index);
 			if(index == 0){
 				ThisModeName = "Classic";
 			}else if(index == 1){
