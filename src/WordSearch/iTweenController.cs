@@ -24,8 +24,8 @@ namespace WordSearch {
 		private GameObject[] GameLevelButtonList;
 		private GameObject[] GameModeButtonList;
 
-		private int Selected_LevelName = -1;
-		private int Selected_ModeName = -1;
+		private int SelectedLevelIndex = -1;
+		private int SelectedModeIndex = -1;
 
 		void Awake()
 		{
@@ -85,7 +85,7 @@ namespace WordSearch {
 		{
 			EventSystem.current.currentSelectedGameObject.GetComponent<AudioSource>().Play();
 			// Both choices start at -1, so Next moves nothing until each has been picked.
-			if(Selected_LevelName != -1 && Selected_ModeName != -1)
+			if(SelectedLevelIndex != -1 && SelectedModeIndex != -1)
 			{
 				CategoryUI.transform.DOMoveX(MoveSize*-1,1.5f).SetRelative();
 				GameLevelUI.transform.DOMoveX(MoveSize*-1,1f).SetRelative();
@@ -97,7 +97,7 @@ namespace WordSearch {
 		public void AtLevel_DifficultyClick(int index)
 		{
 			EventSystem.current.currentSelectedGameObject.GetComponent<AudioSource>().Play();
-			Selected_LevelName = index;
+			SelectedLevelIndex = index;
 			SingletonComponent<WordSearchController>.Instance.SetSelectedDifficulty(index);
 			// Other indexes leave the previous name, so the highlight stays where it was.
 			if(index == 0){
@@ -125,7 +125,7 @@ namespace WordSearch {
 		public void AtLevel_GameModeClick(int index)
 		{
 			EventSystem.current.currentSelectedGameObject.GetComponent<AudioSource>().Play();
-			Selected_ModeName = index;
+			SelectedModeIndex = index;
 			SingletonComponent<WordSearchController>.Instance.SetSelectedMode(index);
 			if(index == 0){
 				ThisModeName = "Classic";
